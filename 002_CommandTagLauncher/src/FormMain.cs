@@ -1531,7 +1531,7 @@ namespace CommandTagLauncher
         {
             // A non-empty product name is preferred; otherwise the executable file name is used,
             // for example "notepad.exe".
-            if (process.MainModule.FileVersionInfo.ProductName != string.Empty)
+            if (!string.IsNullOrEmpty(process.MainModule.FileVersionInfo.ProductName))
             {
                 return process.MainModule.FileVersionInfo.ProductName;
             }

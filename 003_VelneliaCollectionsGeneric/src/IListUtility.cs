@@ -132,7 +132,7 @@ namespace Velnelia.Collections.Generic
             return extracted;
         }
 
-        public static List<TResult> ExtractOfTypeToList<T, TResult>(List<T> list)
+        public static List<TResult> ExtractOfTypeToList<T, TResult>(this List<T> list)
             where TResult : T
         {
             var extracted = ExtractOfType<T, TResult>(list);
