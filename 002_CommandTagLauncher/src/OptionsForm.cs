@@ -45,6 +45,12 @@ namespace CommandTagLauncher {
 			labeledTextBoxFontSample.TextBox.Font = viewOptions.Font;
 			labeledTextBoxFontSample.TextBox.ForeColor = viewOptions.TextForeColor;
 			labeledTextBoxFontSample.TextBox.BackColor = viewOptions.TextBackColor;
+
+			// The settings this form does not show are carried over, so OK leaves them as they were.
+			this.commonOptions.InitialSearch = commonOptions.InitialSearch;
+			this.commonOptions.RomajiMatching = commonOptions.RomajiMatching;
+			this.commonOptions.TopMost = commonOptions.TopMost;
+			this.viewOptions.InformationPanelCollapsed = viewOptions.InformationPanelCollapsed;
 		}
 
 		public CommonOptions CommonOptions {
