@@ -78,7 +78,6 @@ namespace Velnelia.Windows.Forms
         protected override void Dispose(bool disposing)
         {
             Unregister();
-            window.DestroyHandle();
             base.Dispose(disposing);
         }
 
