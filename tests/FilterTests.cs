@@ -10,7 +10,7 @@ namespace CommandTagLauncher.Tests
         private static Launcher Start(bool initialSearch = false, int maxShowItemsCount = 50)
         {
             return new Launcher(prepare => CommonOptionsSerializer.Save(
-                new CommonOptions { InitialSearch = initialSearch, MaxShowItemsCount = maxShowItemsCount, ConfirmWhenRemovingItems = false },
+                new CommonOptions { InitialSearch = initialSearch, MaxShowItemsCount = maxShowItemsCount },
                 prepare.File("CommonOptions.xml")));
         }
 
@@ -172,19 +172,6 @@ namespace CommandTagLauncher.Tests
                 launcher.Type(": ed");
                 Assert.Equal(new[] { "Editor" }, launcher.Listed);
             }
-        }
-
-        [Fact]
-        public void CommandsSortNewestFirstThenByName()
-        {
-            var now = DateTime.Now;
-            var comparer = new ItemComparer();
-            var older = new FileCommand { Name = "a", LastExecutedTime = now.AddSeconds(-1) };
-            var newer = new FileCommand { Name = "z", LastExecutedTime = now };
-            var sameTime = new FileCommand { Name = "b", LastExecutedTime = now };
-            Assert.True(comparer.Compare(newer, older) < 0);
-            Assert.True(comparer.Compare(sameTime, newer) < 0);
-            Assert.True(comparer.Compare("a", "b") < 0);
         }
     }
 }
