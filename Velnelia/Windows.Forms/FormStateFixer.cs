@@ -5,6 +5,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Velnelia.Xml.Serialization;
 
 namespace Velnelia.Windows.Forms
 {
@@ -55,11 +56,7 @@ namespace Velnelia.Windows.Forms
                     return;
                 }
 
-                FormState state;
-                using (var reader = new StreamReader(FilePath, Encoding))
-                {
-                    state = (FormState)new XmlSerializer(typeof(FormState)).Deserialize(reader);
-                }
+                var state = SimpleXmlSerializer.Deserialize<FormState>(FilePath, Encoding);
                 form.StartPosition = FormStartPosition.Manual;
                 form.Bounds = state.Bounds;
                 form.WindowState = state.WindowState;
