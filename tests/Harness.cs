@@ -160,7 +160,6 @@ namespace CommandTagLauncher.Tests
                 return output.Trim();
             }
         }
-
     }
 
     /// <summary>
@@ -242,10 +241,7 @@ namespace CommandTagLauncher.Tests
         /// </summary>
         public void Shortcut(Keys keys)
         {
-            var message = Message.Create(Form.Handle, 0x100, (IntPtr)keys, IntPtr.Zero);
-            var arguments = new object[] { message, keys };
-            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, arguments);
-            Ui.Pump();
+            Ui.Invoke(Form, "ProcessCmdKey", Message.Create(Form.Handle, 0x100, (IntPtr)keys, IntPtr.Zero), keys);
         }
 
         public void Click(string menuItem)
