@@ -53,7 +53,9 @@ namespace CommandTagLauncher
 			get { return innerList[index]; }
 			set
 			{
-				// The replaced command keeps this list as its observer.
+				// The replaced command is detached first, as in RemoveAt, so that it no longer
+				// raises Updated here and a command put back in place is observed once.
+				innerList[index].DeleteObserver(this);
 				innerList[index] = value;
 				SetObserverAndArgumentsHistoryMaxCount(value);
 				OnUpdated(new UpdatedEventArgs());

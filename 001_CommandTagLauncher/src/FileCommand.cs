@@ -93,16 +93,22 @@ namespace CommandTagLauncher
 			}
 			
 			ActivateProcess(sameProcess);
+			sameProcess.Dispose();
 		}
 
 		void StartProcess(ProcessStartInfo processStartInfo)
 		{
 			try
 			{
-				Process process = Process.Start(processStartInfo);
-				// Process.Start may return null when no new process is started, such as a document
-				// handed to a running program.
-				SetProcessPriority(process);
+				using (Process process = Process.Start(processStartInfo))
+				{
+					// Process.Start may return null when no new process is started, such as a
+					// document handed to a running program; then there is no priority to set.
+					if (process != null)
+					{
+						SetProcessPriority(process);
+					}
+				}
 			}
 			catch (Exception e)
 			{
@@ -172,7 +178,12 @@ namespace CommandTagLauncher
 			{
 				return null;
 			}
-			// When several copies are running, the first one returned is activated.
+			// When several copies are running, the first one returned is activated and the others
+			// are released.
+			for (int i = 1; i < processes.Length; i++)
+			{
+				processes[i].Dispose();
+			}
 			return processes[0];
 		}
 

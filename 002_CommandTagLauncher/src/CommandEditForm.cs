@@ -666,10 +666,11 @@ namespace CommandTagLauncher {
 		/// 名前を正規化します。
 		/// </summary>
 		private void NormalizeName() {
-			this.NormalizeLabeledTextBoxText(this.labeledTextBoxName);
-			// Double quotes and colons are removed from the name, e.g. "a:b" becomes ab.
+			// Double quotes and colons are removed from the name, e.g. "a:b" becomes ab, and then
+			// the blanks they enclosed are trimmed.
 			this.labeledTextBoxName.TextBox.Text = this.labeledTextBoxName.TextBox.Text.Replace("\"", string.Empty);
 			this.labeledTextBoxName.TextBox.Text = this.labeledTextBoxName.TextBox.Text.Replace(":", string.Empty);
+			this.NormalizeLabeledTextBoxText(this.labeledTextBoxName);
 		}
 
 		/// <summary>
