@@ -10,11 +10,11 @@ namespace CommandTagLauncher
 	/// </summary>
 	public class ChildCommandCollection : IList<Command>
 	{
-		readonly List<Command> _parameter = null;
+		readonly List<Command> innerList;
 
 		public ChildCommandCollection()
 		{
-			_parameter = new List<Command>();
+			innerList = new List<Command>();
 		}
 
 		/// <summary>
@@ -36,77 +36,77 @@ namespace CommandTagLauncher
 
 		public int IndexOf(Command item)
 		{
-			return _parameter.IndexOf(item);
+			return innerList.IndexOf(item);
 		}
 
 		public void Insert(int index, Command item)
 		{
 			ValidateItem(item);
-			_parameter.Insert(index, item);
+			innerList.Insert(index, item);
 		}
 
 		public void RemoveAt(int index)
 		{
-			_parameter.RemoveAt(index);
+			innerList.RemoveAt(index);
 		}
 
 		public Command this[int index]
 		{
 			get
 			{
-				return _parameter[index];
+				return innerList[index];
 			}
 			set
 			{
 				ValidateItem(value);
-				_parameter[index] = value;
+				innerList[index] = value;
 			}
 		}
 
 		public void Add(Command item)
 		{
 			ValidateItem(item);
-			_parameter.Add(item);
+			innerList.Add(item);
 		}
 
 		public void Clear()
 		{
-			_parameter.Clear();
+			innerList.Clear();
 		}
 
 		public bool Contains(Command item)
 		{
-			return _parameter.Contains(item);
+			return innerList.Contains(item);
 		}
 
 		public void CopyTo(Command[] array, int arrayIndex)
 		{
-			_parameter.CopyTo(array, arrayIndex);
+			innerList.CopyTo(array, arrayIndex);
 		}
 
 		public int Count
 		{
-			get { return _parameter.Count; ; }
+			get { return innerList.Count; }
 		}
 
 		public bool IsReadOnly
 		{
-			get { return ((IList<Command>)_parameter).IsReadOnly; }
+			get { return ((IList<Command>)innerList).IsReadOnly; }
 		}
 
 		public bool Remove(Command item)
 		{
-			return _parameter.Remove(item);
+			return innerList.Remove(item);
 		}
 
 		public IEnumerator<Command> GetEnumerator()
 		{
-			return _parameter.GetEnumerator();
+			return innerList.GetEnumerator();
 		}
 
 		IEnumerator IEnumerable.GetEnumerator()
 		{
-			return _parameter.GetEnumerator();
+			return innerList.GetEnumerator();
 		}
 		#endregion
 	}

@@ -43,7 +43,7 @@ namespace CommandTagLauncher
             this.toolStripMenuItemExit = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.toolStripMenuItemFile = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItemColse = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemClose = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemNewFileCommand = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemNewGroupCommand = new System.Windows.Forms.ToolStripMenuItem();
@@ -209,17 +209,17 @@ namespace CommandTagLauncher
             // toolStripMenuItemFile
             // 
             this.toolStripMenuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItemColse});
+            this.toolStripMenuItemClose});
             this.toolStripMenuItemFile.Name = "toolStripMenuItemFile";
             this.toolStripMenuItemFile.Size = new System.Drawing.Size(66, 20);
             this.toolStripMenuItemFile.Text = "ファイル(&F)";
             // 
-            // toolStripMenuItemColse
+            // toolStripMenuItemClose
             // 
-            this.toolStripMenuItemColse.Name = "toolStripMenuItemColse";
-            this.toolStripMenuItemColse.Size = new System.Drawing.Size(109, 22);
-            this.toolStripMenuItemColse.Text = "終了(&X)";
-            this.toolStripMenuItemColse.Click += new System.EventHandler(this.toolStripMenuItemColse_Click);
+            this.toolStripMenuItemClose.Name = "toolStripMenuItemClose";
+            this.toolStripMenuItemClose.Size = new System.Drawing.Size(109, 22);
+            this.toolStripMenuItemClose.Text = "終了(&X)";
+            this.toolStripMenuItemClose.Click += new System.EventHandler(this.toolStripMenuItemClose_Click);
             // 
             // toolStripMenuItemEdit
             // 
@@ -469,7 +469,7 @@ namespace CommandTagLauncher
         private System.Windows.Forms.CheckBox checkBoxInitialSearch;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFile;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemColse;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemClose;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemEdit;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelRoot;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelInformation;

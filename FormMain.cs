@@ -209,14 +209,14 @@ namespace CommandTagLauncher
         private void LoadCommonOptions()
         {
             CommonOptions commonOptions = LoadCommonOptionsFromFile(commonOptionsFileName);
-            UpplyFromCommonOptions(commonOptions);
+            ApplyFromCommonOptions(commonOptions);
         }
 
         /// <summary>
         /// 指定した共通オプションを反映
         /// </summary>
         /// <param name="options">反映する共通オプション</param>
-        private void UpplyFromCommonOptions(CommonOptions options)
+        private void ApplyFromCommonOptions(CommonOptions options)
         {
             systemHotKeyToggleMainWindowVisible.HotKey = options.ToggleMainWindowVisibleKey;
             systemHotKeyCaptureCurrentProgram.HotKey = options.CaptureCurrentProgramKey;
@@ -256,14 +256,14 @@ namespace CommandTagLauncher
         private void LoadViewOptions()
         {
             ViewOptions viewOptions = LoadViewOptionsFromFile();
-            UpplyFromViewOptions(viewOptions);
+            ApplyFromViewOptions(viewOptions);
         }
 
         /// <summary>
         /// 指定した表示オプションを反映
         /// </summary>
         /// <param name="viewOptions">反映する表示オプション</param>
-        private void UpplyFromViewOptions(ViewOptions viewOptions)
+        private void ApplyFromViewOptions(ViewOptions viewOptions)
         {
             filterListBox1.Font = viewOptions.Font;
             labelSelectedItemName.Font = viewOptions.Font;
@@ -476,12 +476,12 @@ namespace CommandTagLauncher
             }
             else if (keyData == Keys.Down)
             {
-                DoActionWithSuppresKeyPress(e, FocusToMatchedItemsListBox);
+                DoActionWithSuppressKeyPress(e, FocusToMatchedItemsListBox);
                 return;
             }
             else if (keyData == Keys.Escape)
             {
-                DoActionWithSuppresKeyPress(e, filterListBox1.ClearFilterText);
+                DoActionWithSuppressKeyPress(e, filterListBox1.ClearFilterText);
                 return;
             }
         }
@@ -515,7 +515,7 @@ namespace CommandTagLauncher
         /// </summary>
         /// <param name="e">KeyEventArgs</param>
         /// <param name="action">実行する動作</param>
-        private void DoActionWithSuppresKeyPress(KeyEventArgs e, Action action)
+        private void DoActionWithSuppressKeyPress(KeyEventArgs e, Action action)
         {
             // SuppressKeyPress is set before the action, since the action may hide the form and
             // the key must not reach the text box afterwards.
@@ -534,15 +534,15 @@ namespace CommandTagLauncher
             // recent arguments, then the plain execute key.
             if (e.KeyData == executeWithInputArgumentsKey)
             {
-                DoActionWithSuppresKeyPress(e, ExecuteSelectedItemWithInputArguments);
+                DoActionWithSuppressKeyPress(e, ExecuteSelectedItemWithInputArguments);
             }
             else if (e.KeyData == executeWithMostRecentUsedArgumentsKey)
             {
-                DoActionWithSuppresKeyPress(e, ExecuteSelectedItemWithMostRecentUsedArguments);
+                DoActionWithSuppressKeyPress(e, ExecuteSelectedItemWithMostRecentUsedArguments);
             }
             else if (e.KeyData == executeKey)
             {
-                DoActionWithSuppresKeyPress(e, ExecuteSelectedItemWithDefaultArguments);
+                DoActionWithSuppressKeyPress(e, ExecuteSelectedItemWithDefaultArguments);
             }
             else
             {
@@ -889,7 +889,7 @@ namespace CommandTagLauncher
         /// </summary>
         /// <param name="sender">イベントの送信元</param>
         /// <param name="e">イベントデータ</param>
-        private void toolStripMenuItemColse_Click(object sender, EventArgs e)
+        private void toolStripMenuItemClose_Click(object sender, EventArgs e)
         {
             Exit();
         }
@@ -1189,8 +1189,8 @@ namespace CommandTagLauncher
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     // Common options are applied before view options, matching the startup order.
-                    UpplyFromCommonOptions(form.CommonOptions);
-                    UpplyFromViewOptions(form.ViewOptions);
+                    ApplyFromCommonOptions(form.CommonOptions);
+                    ApplyFromViewOptions(form.ViewOptions);
                 }
             }
             finally
