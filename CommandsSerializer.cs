@@ -15,20 +15,17 @@ namespace CommandTagLauncher
             // Throws if the specified file does not exist.
             if (File.Exists(fileName))
             {
-                CommandsFile commandsFile;
                 // Load commands file.
-                commandsFile = SimpleXmlSerializer.Deserialize<CommandsFile>(fileName);
+                CommandsFile commandsFile = SimpleXmlSerializer.Deserialize<CommandsFile>(fileName);
                 // Create new commands using loaded commands file.
-                Commands commands;
-                commands = new Commands();
+                Commands commands = new Commands();
                 // File commands must be added first, because group entries are resolved against
                 // this list. A group that refers to another group is not found here.
                 commands.AddRange(commandsFile.FileCommands.ToArray()); // Only add actual commands. Referencing commands are resolved after all other commands are added.
                 // Resolve referencing commands of group commands.
-                List<GroupCommand> resolvedRefCommands;
                 // A snapshot of the file commands is passed, so the groups resolved here never see
                 // each other.
-                resolvedRefCommands = GetGroupCommands(commandsFile.GroupCommandEntries, commands.ToList());
+                List<GroupCommand> resolvedRefCommands = GetGroupCommands(commandsFile.GroupCommandEntries, commands.ToList());
                 commands.AddRange(resolvedRefCommands.ToArray());
                 // Return loaded commands.
                 return commands;
@@ -48,31 +45,23 @@ namespace CommandTagLauncher
             List<GroupCommandEntry> list,
             List<Command> childCommandsReferencesResolveSource)
         {
-            List<GroupCommand> groupCommands;
-            groupCommands = new List<GroupCommand>();
-            GroupCommand groupCommand;
+            List<GroupCommand> groupCommands = new List<GroupCommand>();
             // For each group command entrie.
             foreach (GroupCommandEntry entry in list)
             {
-                // Get group command.
-                groupCommand = entry.GetGroupCommand(childCommandsReferencesResolveSource);
-                // Add group command.
-                groupCommands.Add(groupCommand);
+                groupCommands.Add(entry.GetGroupCommand(childCommandsReferencesResolveSource));
             }
             return groupCommands;
         }
 
         public static void Save(Commands commands, string fileName)
         {
-            List<FileCommand> fileCommands;
             // ExtractOfTypeToList is called on a fresh list each time. File commands and group
             // commands are split into separate lists, and Commands itself is left as it is.
-            fileCommands = commands.ToList().ExtractOfTypeToList<Command, FileCommand>();
-            List<GroupCommand> groupCommands;
-            groupCommands = commands.ToList().ExtractOfTypeToList<Command, GroupCommand>();
+            List<FileCommand> fileCommands = commands.ToList().ExtractOfTypeToList<Command, FileCommand>();
+            List<GroupCommand> groupCommands = commands.ToList().ExtractOfTypeToList<Command, GroupCommand>();
             // Create commands file
-            CommandsFile commandsFile;
-            commandsFile = new CommandsFile();
+            CommandsFile commandsFile = new CommandsFile();
             commandsFile.FileCommands = fileCommands;
             // Groups are stored as entries that refer to their children rather than holding
             // copies. Load rebuilds them from the saved file commands.
@@ -83,8 +72,7 @@ namespace CommandTagLauncher
 
         private static void DoSave(CommandsFile commandsFile, string fileName)
         {
-            CommandsFileSerializer serializer;
-            serializer = new CommandsFileSerializer();
+            CommandsFileSerializer serializer = new CommandsFileSerializer();
             // Truncates an existing file, so a failure while serializing can leave it partly
             // written.
             using (TextWriter writer = new StreamWriter(fileName, false, Encoding.UTF8))
@@ -95,12 +83,10 @@ namespace CommandTagLauncher
 
         private static List<GroupCommandEntry> GetGroupCommandEntries(List<GroupCommand> groups)
         {
-            GroupCommandEntry entry;
-            List<GroupCommandEntry> entries;
-            entries = new List<GroupCommandEntry>();
+            List<GroupCommandEntry> entries = new List<GroupCommandEntry>();
             foreach (GroupCommand group in groups)
             {
-                entry = new GroupCommandEntry();
+                GroupCommandEntry entry = new GroupCommandEntry();
                 entry.SetGroupCommand(group);
                 entries.Add(entry);
             }

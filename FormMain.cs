@@ -240,7 +240,7 @@ namespace CommandTagLauncher
         /// <returns>共通オプション</returns>
         private CommonOptions LoadCommonOptionsFromFile(string fileName)
         {
-            if (File.Exists(commonOptionsFileName))
+            if (File.Exists(fileName))
             {
                 return SimpleXmlSerializer.Deserialize<CommonOptions>(fileName, Encoding.UTF8);
             }
@@ -304,8 +304,7 @@ namespace CommandTagLauncher
             try
             {
                 XmlDeserializer xmlDeserializer = new XmlDeserializer();
-                object viewOptions = xmlDeserializer.Deserialize(fileName);
-                return (ViewOptions)viewOptions;
+                return (ViewOptions)xmlDeserializer.Deserialize(fileName);
             }
             catch (Exception)
             {
@@ -949,9 +948,7 @@ namespace CommandTagLauncher
                 return;
             }
 
-            string information = GetInformation(selectedItem);
-
-            textBoxInformation.Text = information;
+            textBoxInformation.Text = GetInformation(selectedItem);
         }
 
         /// <summary>

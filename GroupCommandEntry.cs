@@ -35,8 +35,7 @@ namespace CommandTagLauncher
 	
 		public GroupCommand GetGroupCommand(List<Command> childCommandsReferencesResolveSource)
 		{
-			GroupCommand groupCommand;
-			groupCommand = new GroupCommand();
+			GroupCommand groupCommand = new GroupCommand();
 			groupCommand.Name = Name;
 			groupCommand.Description = Description;
 			groupCommand.Tags = Tags;
