@@ -41,7 +41,7 @@ namespace CommandTagLauncher
 		/// Nothing here bounds this count, so zero or negative values pass through unchanged to
 		/// whatever trims the history.
 		/// </summary>
-		private int commandsArgumentsHistoryMaxCount = 32;
+		private int commandsArgumentsHistoryMaxCount = Command.DefaultArgumentsHistoryMaxCount;
 
 		public int CommandsArgumentsHistoryMaxCount {
 			get { return commandsArgumentsHistoryMaxCount; }
