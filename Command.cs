@@ -75,12 +75,12 @@ namespace CommandTagLauncher
 		public void Execute(string arguments)
 		{
 			// Throws on null arguments; pass an empty string to run with none.
-			string trimedArguments = arguments.Trim();
-			DoExecute(trimedArguments);
+			string trimmedArguments = arguments.Trim();
+			DoExecute(trimmedArguments);
 			// The time is stamped after DoExecute returns, even when DoExecute only showed a
 			// message and started nothing.
 			LastExecutedTime = DateTime.Now;
-			UpdateHistory(trimedArguments);
+			UpdateHistory(trimmedArguments);
 		}
 		
 		void UpdateHistory(string arguments)

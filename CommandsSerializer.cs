@@ -46,7 +46,7 @@ namespace CommandTagLauncher
             List<Command> childCommandsReferencesResolveSource)
         {
             List<GroupCommand> groupCommands = new List<GroupCommand>();
-            // For each group command entrie.
+            // For each group command entry.
             foreach (GroupCommandEntry entry in list)
             {
                 groupCommands.Add(entry.GetGroupCommand(childCommandsReferencesResolveSource));

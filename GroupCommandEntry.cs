@@ -66,7 +66,7 @@ namespace CommandTagLauncher
 
 		protected override void DoExecute(string arguments)
 		{
-			// no isntance execution
+			// no instance execution
 		}
 	}
 }
